@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Attached component with empty Start and Update; it does nothing yet.
+/// </summary>
+public class TutorialEvents : MonoBehaviour
+{
+	// Use this for initialization
+	void Start()
+	{
+	}
+
+	// Update is called once per frame
+	void Update()
+	{
+	}
+}
