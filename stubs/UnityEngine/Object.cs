@@ -140,7 +140,8 @@ namespace UnityEngine
 
 		public void Rotate(Vector3 eulers)
 		{
-			eulerAngles = eulerAngles + eulers;
+			var sum = eulerAngles + eulers;
+			eulerAngles = new Vector3((sum.x % 360 + 360) % 360, (sum.y % 360 + 360) % 360, (sum.z % 360 + 360) % 360);
 		}
 
 		public void Rotate(float xAngle, float yAngle, float zAngle)
