@@ -25,6 +25,7 @@ public class SolarStormEvent : MonoBehaviour
 				light.intensity = light.intensity - .21F;
 			}
 		}
+		Active();
 	}
 
 	void Active()

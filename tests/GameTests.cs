@@ -150,6 +150,22 @@ public class GameTests
 	}
 
 	[Fact]
+	public void SolarStormWarmsThePlanetAndEndsAfter700Frames()
+	{
+		NewGame();
+		Play("click SolarStormButton", "run 699");
+		Assert.Equal(1, GameData.SolarStorm);
+		Assert.True(Get<ParticleSystem>("SolarStormEmitter").enableEmission);
+		Assert.Equal(110, GameData.Warmth);
+		Play("run 1");
+		Assert.Equal(2, GameData.SolarStorm);
+		Assert.False(Get<ParticleSystem>("SolarStormEmitter").enableEmission);
+		float peak = Get<Light>("SolarStormEvent").intensity;
+		Play("run 10");
+		Assert.Equal(peak - 2.1f, Get<Light>("SolarStormEvent").intensity, 3);
+	}
+
+	[Fact]
 	public void OrganicExplosionFirstArmsThenAddsPlants()
 	{
 		NewGame();
