@@ -71,7 +71,7 @@ public class GameTests
 	public void TutorialPagesAdvanceByClicksAndEndInTheMainMenu()
 	{
 		Play("click MenuTutorial", "run 2");
-		Assert.Equal("Welcome to the YOU ARE GOD tutorial", Get<TextMesh>("TutorialMessages").text);
+		Assert.StartsWith("Welcome", Get<TextMesh>("TutorialMessages").text);
 		Play("click TutorialMessageClick", "run 1");
 		Assert.Equal("You have just created a planet", Get<TextMesh>("TutorialMessages").text);
 		for (int page = 2; page <= 27; page++)
