@@ -70,7 +70,7 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public bool useGravity;
-		public Vector3 velocity;
+		internal Vector3 velocity;
 
 		public void AddForce(Vector3 force)
 		{

@@ -146,10 +146,7 @@ namespace UnityEngine
 			return new Rect(left, top, Math.Max(0, right - left), Math.Max(0, bottom - top));
 		}
 	}
-}
 
-namespace UnityEngine
-{
 	/// <summary>
 	/// The host side: levels built by the builders registered under their names, the frame loop,
 	/// and the player's clicks, keys, wheel and contacts.
@@ -266,7 +263,7 @@ namespace UnityEngine
 			foreach (var (owner, routine, _) in due.Where(wait => wait.owner))
 				Resume(owner, routine);
 			GUI.drawn.Clear();
-			foreach (var behaviour in behaviours.Where(behaviour => behaviour))
+			foreach (var behaviour in behaviours)
 				Call(behaviour, "OnGUI");
 			foreach (var gameObject in destroying)
 				Remove(gameObject);

@@ -48,7 +48,7 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public Vector3 eulerAngles;
+		internal Vector3 eulerAngles;
 
 		public static Quaternion identity
 		{
