@@ -25,9 +25,9 @@ public	Texture2D fullTex;
 	}
 
 	void Update() {
-		// Warmth 0 gives an empty bar; any positive Warmth is at least 10 bar widths and is
-		// clipped to full by the outer group.
-		barDisplay = GameData.Warmth * 10;// the bar display is linked to the current Warmth.
+		// Warmth 0 gives an empty bar and Warmth 100 a full one; above 100 the outer group clips it
+		// to full.
+		barDisplay = GameData.Warmth * .01F;// the bar display is linked to the current Warmth.
 	}
 	
 }

@@ -27,9 +27,6 @@ void Start ()
 			
 			GetComponent<Camera>().fieldOfView = Mathf.Clamp(GetComponent<Camera>().fieldOfView + 
 				scroll * zoomSpeed, min, max);
-			// Together with the clamp above, one wheel tick moves the field of view by twice
-			// scroll times zoomSpeed, and each result is clamped to min..max.
-			GetComponent<Camera>().fieldOfView += scroll * zoomSpeed;
 			GetComponent<Camera>().fieldOfView= Mathf.Clamp( GetComponent<Camera>().fieldOfView, min, max);
 			
 	

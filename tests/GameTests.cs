@@ -223,10 +223,10 @@ public class GameTests
 		NewGame();
 		Assert.Contains(Host.drawn, d => d.content == "Warmth: 0" && d.screen.y == 500);
 		Assert.Equal(0, Host.drawn.Single(d => d.content == "AnimalBarFull").screen.width);
-		GameData.Warmth = 3;
+		GameData.Warmth = 50;
 		Play("run 1");
-		Assert.Contains(Host.drawn, d => d.content == "Warmth: 3");
-		Assert.Equal(new Rect(20, 40, 60, 20), Host.drawn.Single(d => d.content == "AnimalBarFull").screen);
+		Assert.Contains(Host.drawn, d => d.content == "Warmth: 50");
+		Assert.Equal(new Rect(20, 40, 30, 20), Host.drawn.Single(d => d.content == "AnimalBarFull").screen);
 	}
 
 	[Fact]
@@ -263,9 +263,9 @@ public class GameTests
 	{
 		NewGame();
 		Play("scroll 0.5", "run 1");
-		Assert.Equal(80, Camera.main.fieldOfView);
+		Assert.Equal(70, Camera.main.fieldOfView);
 		Play("run 1");
-		Assert.Equal(80, Camera.main.fieldOfView);
+		Assert.Equal(70, Camera.main.fieldOfView);
 		Play("scroll -3", "run 1");
 		Assert.Equal(20, Camera.main.fieldOfView);
 	}
