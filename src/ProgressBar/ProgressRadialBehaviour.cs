@@ -119,7 +119,7 @@ namespace ProgressBar
 			//------------
 			//Set TEXT
 			//------------
-			if ((UnityEngine.Object) m_AttachedText)
+			if (m_AttachedText)
 				m_AttachedText.text = Mathf.RoundToInt(fill * 100) + " %";
 
 			//--------------
