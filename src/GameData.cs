@@ -41,9 +41,8 @@ public	static int 	ExoplanetBTimer;
 			Debug.Log(Animal);	
 	}
 	
-	int MultiTwo(int thingy){				// Just making a method for sending an integer, changing it and then outputting the new changed integer
-		int Result = thingy * 2;
-		return Result;
+	int MultiTwo(int number){				// Just making a method for sending an integer, changing it and then outputting the new changed integer
+		return number * 2;
 	}
 	
 	// Update is called once per frame		//Setting up the numbers for the changes in game
